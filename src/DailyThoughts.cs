@@ -146,7 +146,7 @@ namespace DailyThoughts
 			int year = date.Year;
 			string month = date.Month.ToString();
 			
-			string fileName = "tht\\" + year + "\\tht" + month + ".xml"; 
+			string fileName = "tht/" + year + "/tht" + month + ".xml"; 
 			
 			if (File.Exists(fileName) == false)
 			{
@@ -165,7 +165,7 @@ namespace DailyThoughts
 
 			// Missing year folders fall back toward 2006–2007: later years count down, earlier
 			// ones count up.
-			while (Directory.Exists("tht\\" + year.ToString()) == false)
+			while (Directory.Exists("tht/" + year.ToString()) == false)
 			{
 				if (year > 2007)
 					year--;
@@ -173,7 +173,7 @@ namespace DailyThoughts
 					year++;
 			}
 
-			string fileName = "tht\\" + year + "\\tht" + month + ".xml";
+			string fileName = "tht/" + year + "/tht" + month + ".xml";
 			
 			ds.ReadXml(fileName);
 			string thoughtS = ds.Tables[0].Rows[date.Day - 1][0].ToString();
@@ -372,7 +372,7 @@ namespace DailyThoughts
 		}
 		static string NotesFile(ref DateTime date)
 		{
-			string notesFile = "notes\\notes" + date.Year.ToString() + "-" + date.Month.ToString() + ".xml";
+			string notesFile = "notes/notes" + date.Year.ToString() + "-" + date.Month.ToString() + ".xml";
 			return notesFile;
 		}
 	}

@@ -33,7 +33,7 @@ namespace DailyThoughts
 
 			int moonPhase = calc.MoonPhase29(DateTime.Today);
 			MoonPhaseLbl.Text = calc.phaseNameExt(moonPhase);
-			MoonPictureBox.Load("img\\" + moonPhase.ToString() + ".gif");
+			MoonPictureBox.Load("img/" + moonPhase.ToString() + ".gif");
 			int dc = 0;
 			// Setting the index raises SelectedIndexChanged, which fills the sun and
 			// planetary-hour labels; dc itself is not used.
@@ -94,7 +94,7 @@ namespace DailyThoughts
 
 			int moonPhase = calc.MoonPhase29(CurrentDate);
 			MoonPhaseLbl.Text = calc.phaseNameExt(moonPhase);
-			MoonPictureBox.Load("img\\" + moonPhase.ToString() + ".gif");
+			MoonPictureBox.Load("img/" + moonPhase.ToString() + ".gif");
 			string thoughtS = dailyThoughtReader.GetDailyThought(CurrentDate);
 			ThoughtTextBox.Text = thoughtS;
 
