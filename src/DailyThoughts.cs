@@ -213,6 +213,7 @@ namespace DailyThoughts
 			string lonIndex = ds.Tables[0].Rows[0][index].ToString();
 
 			ds.Tables[0].Rows[0]["CurrentIndex"] = index;
+			ds.WriteXml(fileName);
 
 			return int.Parse(lonIndex);
 		}

@@ -59,5 +59,18 @@ namespace DailyThoughts.Tests
 			Assert.Equal("по-рано", note.Text);
 			form.Close();
 		}
+
+		[Fact]
+		public void ChosenCityMovesTheSunAndIsKeptForTheNextStart()
+		{
+			DateTime today = DateTime.Today;
+			Form1 form = Data.Show();
+
+			Data.Find<ComboBox>(form, "cityCombo").SelectedIndex = 2;
+			Assert.Equal(Data.SunTime(today, 0, -18), Data.Find<Label>(form, "rizingTimeLabel").Text);
+			Assert.Equal(Data.SunTime(today, 1, -18), Data.Find<Label>(form, "sunSetTimeLabel").Text);
+			form.Close();
+			Assert.Equal("Варна", Data.Find<ComboBox>(Data.Show(), "cityCombo").Text);
+		}
 	}
 }
