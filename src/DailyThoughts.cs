@@ -23,7 +23,7 @@ namespace DailyThoughts
 		/// Days before each month minus one, by month number, so day + day_year[month] is a
 		/// zero-based day of year: 1 March gives 59, or 60 in a leap year.
 		/// </summary>
-		private static int[] day_year = new int[] { -1, -1, 30, 58, 89, 119, 150, 180, 211, 241, 272, 303, 333 };
+		private static int[] day_year = new int[] { -1, -1, 30, 58, 89, 119, 150, 180, 211, 242, 272, 303, 333 };
 		private static string[] moon_phase_name = new string[] { "Новолуние", "Пълнеща се луна", "Първа четвърт", "", "Пълнолуние", "", "Последна четвърт", "Изтъняващ сърп"};
 
 		public string phaseNameExt(int phase)

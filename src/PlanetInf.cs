@@ -45,7 +45,7 @@ namespace DailyThoughts
 				int hourOfTheDay = (int)(dayHourSecond / hourPeriodSeconds);
 
 				int weekDay = (int)datetime.DayOfWeek - 1 < 0 ? 6 : (int)datetime.DayOfWeek - 1;
-				int firstHourOfThisDay = weekDay == 0 ? 5 : firstNightHour[weekDay - 1];
+				int firstHourOfThisDay = weekDay == 0 ? 3 : firstNightHour[weekDay - 1];
 				int planetHourIx = (firstHourOfThisDay - 1 + hourOfTheDay) % 7;
 
 				dayInfo[0] = "Ден: " + GetDayString(weekDay);
@@ -77,7 +77,7 @@ namespace DailyThoughts
 				int hourOfTheDay = (int)(dayHourSecond / hourPeriodSeconds);
 
 				int weekDay = (int)datetime.DayOfWeek;
-				int firstHourOfThisDay = weekDay == 0 ? 5 : firstNightHour[weekDay - 1];
+				int firstHourOfThisDay = weekDay == 0 ? 3 : firstNightHour[weekDay - 1];
 				int planetHourIx = (firstHourOfThisDay - 1 + hourOfTheDay) % 7;
 
 				dayInfo[0] = "Ден: " + GetDayString(weekDay);
