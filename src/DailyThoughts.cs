@@ -171,6 +171,8 @@ namespace DailyThoughts
 					year--;
 				else if (year < 2006)
 					year++;
+				else
+					return CheckFiles(date.AddYears(year - date.Year));
 			}
 
 			string fileName = "tht/" + year + "/tht" + month + ".xml";
@@ -325,6 +327,8 @@ namespace DailyThoughts
 		{
 			if (IsMounthChanged(date))
 				ReloadFromFile(date);
+			if (noteDs.Tables.Count == 0)
+				return "";
 			
 			string noteS = noteDs.Tables[0].Rows[date.Day - 1][0].ToString();
 
@@ -334,9 +338,15 @@ namespace DailyThoughts
 		public bool UpdateNote(DateTime date, string noteText)
 		{
 			// Writes into the loaded month's table, so save before moving to another month.
-			noteDs.Tables[0].Rows[date.Day - 1][0] = noteText;
-			
-			noteDs.WriteXml(NotesFile(ref date));
+			try
+			{
+				noteDs.Tables[0].Rows[date.Day - 1][0] = noteText;
+				noteDs.WriteXml(NotesFile(ref date));
+			}
+			catch(Exception)
+			{
+				return false;
+			}
 
 			return true;
 		}

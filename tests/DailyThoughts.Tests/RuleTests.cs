@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace DailyThoughts.Tests
@@ -20,6 +22,31 @@ namespace DailyThoughts.Tests
 			Assert.Equal(Data.SunTime(date, 1, -13), times[1].ToString("H:mm"));
 			Assert.Equal(date.Date, times[0].Date);
 			Assert.Equal(20, times[0].Second);
+		}
+
+		[Fact]
+		public void ThoughtOfAMissingYearFolderIsReportedAsMissing()
+		{
+			Directory.Delete("tht/2007", true);
+			Task<string> thought = Task.Run(() => new TextReader().GetDailyThought(new DateTime(2026, 12, 14)));
+
+			Assert.True(thought.Wait(5000));
+			Assert.Equal("The file tht/2007/tht12.xml is missing!", thought.Result);
+		}
+
+		[Fact]
+		public void NotesThatCannotBeReadOrWrittenGiveNoNoteAndNoSave()
+		{
+			DateTime date = new DateTime(2026, 12, 14);
+			File.WriteAllText("notes/notes2026-12.xml", "<NewDataSet><Table><n>");
+			NotesReaderWriter notes = new NotesReaderWriter();
+			Assert.Equal("", notes.GetNote(date));
+			Assert.False(notes.UpdateNote(date, "бележка"));
+
+			Directory.Delete("notes", true);
+			notes = new NotesReaderWriter();
+			Assert.Equal("", notes.GetNote(date));
+			Assert.False(notes.UpdateNote(date, "бележка"));
 		}
 
 		[Theory]
