@@ -38,11 +38,11 @@ namespace DailyThoughts
 			// weekday; each branch splits its span into twelve equal hours.
 			if (datetime.CompareTo(rizTime) < 0)
 			{
-				long hourPeriodSeconds = (long)rizTime.Subtract(yday).TotalMilliseconds / 12;
-				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodSeconds);
+				long hourPeriodMilliseconds = (long)rizTime.Subtract(yday).TotalMilliseconds / 12;
+				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodMilliseconds);
 
-				long dayHourSecond = (long)datetime.Subtract(yday).TotalMilliseconds;
-				int hourOfTheDay = (int)(dayHourSecond / hourPeriodSeconds);
+				long dayHourMilliseconds = (long)datetime.Subtract(yday).TotalMilliseconds;
+				int hourOfTheDay = (int)(dayHourMilliseconds / hourPeriodMilliseconds);
 
 				int weekDay = (int)datetime.DayOfWeek - 1 < 0 ? 6 : (int)datetime.DayOfWeek - 1;
 				int firstHourOfThisDay = weekDay == 0 ? 3 : firstNightHour[weekDay - 1];
@@ -53,13 +53,13 @@ namespace DailyThoughts
 			}
 			else if (datetime.CompareTo(setTime) < 0)
 			{
-				long hourPeriodSeconds = (long)(setTime.Subtract(rizTime).TotalMilliseconds / 12);
-				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodSeconds);
+				long hourPeriodMilliseconds = (long)(setTime.Subtract(rizTime).TotalMilliseconds / 12);
+				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodMilliseconds);
 
-				long dayHourSecond = (long)datetime.Subtract(rizTime).TotalMilliseconds;
+				long dayHourMilliseconds = (long)datetime.Subtract(rizTime).TotalMilliseconds;
 				// E.g. Tuesday, 3.5 hour-lengths after sunrise: hourOfTheDay 3, (4 - 1 + 3) % 7 =
 				// 6, Меркурий.
-				int hourOfTheDay = (int)(dayHourSecond / hourPeriodSeconds);
+				int hourOfTheDay = (int)(dayHourMilliseconds / hourPeriodMilliseconds);
 
 				int weekDay = (int)datetime.DayOfWeek;
 				int firstHourOfThisDay = weekDay == 0 ? 5 : firstDaylyHour[weekDay - 1];
@@ -70,11 +70,11 @@ namespace DailyThoughts
 			}
 			else
 			{
-				long hourPeriodSeconds = (long)(tmrDay.Subtract(setTime).TotalMilliseconds / 12);
-				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodSeconds);
+				long hourPeriodMilliseconds = (long)(tmrDay.Subtract(setTime).TotalMilliseconds / 12);
+				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodMilliseconds);
 
-				long dayHourSecond = (long)datetime.Subtract(setTime).TotalMilliseconds;
-				int hourOfTheDay = (int)(dayHourSecond / hourPeriodSeconds);
+				long dayHourMilliseconds = (long)datetime.Subtract(setTime).TotalMilliseconds;
+				int hourOfTheDay = (int)(dayHourMilliseconds / hourPeriodMilliseconds);
 
 				int weekDay = (int)datetime.DayOfWeek;
 				int firstHourOfThisDay = weekDay == 0 ? 3 : firstNightHour[weekDay - 1];
