@@ -76,13 +76,12 @@ namespace DailyThoughts
 		/// </summary>
 		public int MoonPhase29(DateTime day)
 		{
-			DateTime from = day;
 			int prev = 0;
 			int curr = 0;
 
 			for (int i = 0; i < 29; i++)
 			{
-				curr = MoonPhase(from.AddDays(i));
+				curr = MoonPhase(day.AddDays(i));
 				if (curr == 4 && prev == 3)
 				{
 					int n = 16 - i > 0 ? 15 - i : 45 - i;
@@ -364,8 +363,7 @@ namespace DailyThoughts
 			
 			if (!File.Exists(notesFile))
 			{
-				bool flag = MakeNotesFile(date);
-				if (!flag)
+				if (!MakeNotesFile(date))
 					return false;
 			}
 

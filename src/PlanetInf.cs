@@ -30,8 +30,6 @@ namespace DailyThoughts
 			DateTime tmrDay = DayTimes[3];
 			DateTime datetime = DayTimes[4];
 
-			TimeSpan hourPeriod;
-
 			string[] dayInfo = new string[2];
 
 			// Before sunrise the night runs from yesterday's sunset and counts for the previous
@@ -39,7 +37,6 @@ namespace DailyThoughts
 			if (datetime.CompareTo(rizTime) < 0)
 			{
 				long hourPeriodMilliseconds = (long)rizTime.Subtract(yday).TotalMilliseconds / 12;
-				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodMilliseconds);
 
 				long dayHourMilliseconds = (long)datetime.Subtract(yday).TotalMilliseconds;
 				int hourOfTheDay = (int)(dayHourMilliseconds / hourPeriodMilliseconds);
@@ -54,7 +51,6 @@ namespace DailyThoughts
 			else if (datetime.CompareTo(setTime) < 0)
 			{
 				long hourPeriodMilliseconds = (long)(setTime.Subtract(rizTime).TotalMilliseconds / 12);
-				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodMilliseconds);
 
 				long dayHourMilliseconds = (long)datetime.Subtract(rizTime).TotalMilliseconds;
 				// E.g. Tuesday, 3.5 hour-lengths after sunrise: hourOfTheDay 3, (4 - 1 + 3) % 7 =
@@ -71,7 +67,6 @@ namespace DailyThoughts
 			else
 			{
 				long hourPeriodMilliseconds = (long)(tmrDay.Subtract(setTime).TotalMilliseconds / 12);
-				hourPeriod = TimeSpan.FromMilliseconds(hourPeriodMilliseconds);
 
 				long dayHourMilliseconds = (long)datetime.Subtract(setTime).TotalMilliseconds;
 				int hourOfTheDay = (int)(dayHourMilliseconds / hourPeriodMilliseconds);
